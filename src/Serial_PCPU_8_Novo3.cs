@@ -84,7 +84,7 @@ private void programacao_view()
         // .rco layout: two byte pairs into tipo_versao[3..4] and [5..6], then 9 bytes of version
         // text, then the register bytes. The read order must match the write order in
         // gravar_arquivo_config_void.
-        FileStream fs = new FileStream("c:\\Calvano\\PCPU8\\Config\\padrao_de_fabrica.rco", FileMode.Open, FileAccess.ReadWrite);
+        FileStream fs = new FileStream("c:\\Calvano\\PCPU8\\Config\\padrao_de_fabrica.rco", FileMode.Open, FileAccess.Read);
         BinaryReader br = new BinaryReader(fs);
         indice_do_atributo = 3;
         tipo_versao[indice_do_atributo] = br.ReadByte();
@@ -105,7 +105,7 @@ private void programacao_view()
         Arquivo_Versao_text[8] = br.ReadByte();
         // ReadByte throws EndOfStreamException if the file is shorter than the header plus this
         // register count.
-        for (int k = 0; k < 0X2F; k++)
+        for (int k = 0; k < 0X3F; k++)
             {
             programacao_reg[k] = br.ReadByte();
             }
@@ -262,9 +262,7 @@ private void ler_arquivo_config_void()
     openfile_RELE.Title = "Ler arquivo de configuração";
     if (openfile_RELE.ShowDialog() == DialogResult.OK)
         {
-        // FileAccess.ReadWrite is requested even though the file is only read, so a read-only file
-        // fails to open here.
-        FileStream fs = new FileStream(openfile_RELE.FileName, FileMode.Open, FileAccess.ReadWrite);
+        FileStream fs = new FileStream(openfile_RELE.FileName, FileMode.Open, FileAccess.Read);
         BinaryReader br = new BinaryReader(fs);
         indice_do_atributo = 3;
         tipo_versao[indice_do_atributo] = br.ReadByte();
