@@ -246,6 +246,13 @@ namespace SerialPCPU_8.Tests
             }
         }
 
+        static TextBox LigarCiclico(MainForm form)
+        {
+            Achar<TabControl>(form, "tabControl_PCPU_8").SelectedTab = Achar<TabPage>(form, "tabPage_medicoes");
+            Achar<CheckBox>(form, "checkBox_ciclico").Checked = true;
+            return Achar<TextBox>(form, "textBox11");
+        }
+
         [Fact]
         public void Leitura_ciclica_mostra_os_oito_valores()
         {
@@ -253,9 +260,7 @@ namespace SerialPCPU_8.Tests
             using (var escravo = new Escravo(porta, "11 22 33 44 55 66 77 65535"))
             using (var form = Abrir(porta))
             {
-                var status = Achar<TextBox>(form, "textBox11");
-                Achar<TabControl>(form, "tabControl_PCPU_8").SelectedTab = Achar<TabPage>(form, "tabPage_medicoes");
-                Achar<CheckBox>(form, "checkBox_ciclico").Checked = true;
+                var status = LigarCiclico(form);
                 Assert.True(Esperar(() => status.Text.StartsWith("Leitura")), status.Text);
                 Assert.Equal("11\r\n22\r\n33\r\n44\r\n55\r\n66\r\n77\r\n65535\r\n", Achar<TextBox>(form, "textBox_medidas").Text);
                 int primeira = int.Parse(status.Text.Substring(8));
@@ -270,9 +275,7 @@ namespace SerialPCPU_8.Tests
             string porta = Caminho("porta");
             using (var form = Abrir(porta))
             {
-                var status = Achar<TextBox>(form, "textBox11");
-                Achar<TabControl>(form, "tabControl_PCPU_8").SelectedTab = Achar<TabPage>(form, "tabPage_medicoes");
-                Achar<CheckBox>(form, "checkBox_ciclico").Checked = true;
+                var status = LigarCiclico(form);
                 Assert.True(Esperar(() => status.Text.StartsWith("Erro")), status.Text);
                 using (new Escravo(porta, "1 2 3 4 5 6 7 8"))
                     Assert.True(Esperar(() => status.Text.StartsWith("Leitura")), status.Text);
