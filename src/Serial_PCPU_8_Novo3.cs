@@ -262,33 +262,35 @@ private void ler_arquivo_config_void()
     openfile_RELE.Title = "Ler arquivo de configuração";
     if (openfile_RELE.ShowDialog() == DialogResult.OK)
         {
-        FileStream fs = new FileStream(openfile_RELE.FileName, FileMode.Open, FileAccess.Read);
-        BinaryReader br = new BinaryReader(fs);
-        indice_do_atributo = 3;
-        tipo_versao[indice_do_atributo] = br.ReadByte();
-        tipo_versao[indice_do_atributo + 1] = br.ReadByte();
-        indice_do_atributo = 5;
-        tipo_versao[indice_do_atributo] = br.ReadByte();
-        tipo_versao[indice_do_atributo + 1] = br.ReadByte();
-        atualiza_box_tipo_versao();
-        Arquivo_Versao_text[0] = br.ReadByte();
-        Arquivo_Versao_text[1] = br.ReadByte();
-        Arquivo_Versao_text[2] = br.ReadByte();
-        Arquivo_Versao_text[3] = br.ReadByte();
-        Arquivo_Versao_text[4] = br.ReadByte();
-        Arquivo_Versao_text[5] = br.ReadByte();
-        Arquivo_Versao_text[6] = br.ReadByte();
-        Arquivo_Versao_text[7] = br.ReadByte();
-        Arquivo_Versao_text[8] = br.ReadByte();
-
-        // 0x3F means 63 register bytes, so a complete file is 4 + 9 + 63 = 76 bytes.
-        for (int k = 0; k < 0X3F; k++)
+        using (FileStream fs = new FileStream(openfile_RELE.FileName, FileMode.Open, FileAccess.Read))
             {
-            // ler o arquivo de aplicação de dados
-            programacao_reg[k] = br.ReadByte();
+            BinaryReader br = new BinaryReader(fs);
+            indice_do_atributo = 3;
+            tipo_versao[indice_do_atributo] = br.ReadByte();
+            tipo_versao[indice_do_atributo + 1] = br.ReadByte();
+            indice_do_atributo = 5;
+            tipo_versao[indice_do_atributo] = br.ReadByte();
+            tipo_versao[indice_do_atributo + 1] = br.ReadByte();
+            atualiza_box_tipo_versao();
+            Arquivo_Versao_text[0] = br.ReadByte();
+            Arquivo_Versao_text[1] = br.ReadByte();
+            Arquivo_Versao_text[2] = br.ReadByte();
+            Arquivo_Versao_text[3] = br.ReadByte();
+            Arquivo_Versao_text[4] = br.ReadByte();
+            Arquivo_Versao_text[5] = br.ReadByte();
+            Arquivo_Versao_text[6] = br.ReadByte();
+            Arquivo_Versao_text[7] = br.ReadByte();
+            Arquivo_Versao_text[8] = br.ReadByte();
+
+            // 0x3F means 63 register bytes, so a complete file is 4 + 9 + 63 = 76 bytes.
+            for (int k = 0; k < 0X3F; k++)
+                {
+                // ler o arquivo de aplicação de dados
+                programacao_reg[k] = br.ReadByte();
+                }
+            br.Close();
+            fs.Close();
             }
-        br.Close();
-        fs.Close();
         arquivo_lido = true;
         // prog_view_run is true only while programacao_view fills the controls.
         prog_view_run = true;
@@ -296,11 +298,10 @@ private void ler_arquivo_config_void()
         prog_view_run = false;
         // Runs only after a file was actually loaded.
         EnableButton();
+        textBox11.Text = "Programação em tela = Arquivo (" + openfile_RELE.FileName + ")";
+        textBox11.BackColor = Color.Yellow;
+        piscar = false;
         }
-
-textBox11.Text = "Programação em tela = Arquivo (" + openfile_RELE.FileName + ")";
-textBox11.BackColor = Color.Yellow;
-piscar = false;
     }
 private void button_gravar_arquivo_config_icone_Click(System.Object sender, System.EventArgs e)
     {

@@ -150,8 +150,11 @@ namespace SerialPCPU_8.Tests
                 Assert.Equal("1", Achar<MaskedTextBox>(form, "maskedTextBox_reg000").Text);
                 Assert.False(Achar<Button>(form, "button_gravar_arquivo_icone").Enabled);
 
+                // A read-only file, also held open elsewhere for reading alone, since root may write a read-only file.
                 string arquivo = EscreverRco();
-                AbrirArquivo(form, arquivo);
+                File.SetAttributes(arquivo, FileAttributes.ReadOnly);
+                using (File.Open(arquivo, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    AbrirArquivo(form, arquivo);
                 Assert.Equal("258", Achar<MaskedTextBox>(form, "maskedTextBox_reg000").Text);
                 Assert.Equal("33024", Achar<MaskedTextBox>(form, "maskedTextBox_reg016").Text);
                 Assert.True(Achar<CheckBox>(form, "checkBox1").Checked);
