@@ -100,7 +100,6 @@ namespace Microsoft.Samples.SerialTest
         private void ler_medidas_click()
         {
             this.Cursor = Cursors.WaitCursor;
-            modbus.Open();
             modbus.receiveBuffer[0] = 90;
             modbus.receiveBuffer[1] = 0x03;
             numero_da_leitura = 0;
