@@ -28,7 +28,7 @@ private void forca_coil03()
     // high and low, then the value. Only the low byte of rele_address is kept, so 260 is sent as
     // 4.
     bit_Data[0] = (byte)(rele_address % 256);
-    bit_Data[1] = (forca_bit);
+    bit_Data[1] = forca_bit;
     bit_Data[2] = bit_H;
     bit_Data[3] = bit_L;
     // Function 05 takes FF 00 to switch the coil on and 00 00 to switch it off. Byte 5 stays zero
@@ -66,7 +66,7 @@ private void forca_coil04()
     bit_L = (byte)(bit_adr % 256);
     // Same frame as coil 03; only the coil address differs.
     bit_Data[0] = (byte)(rele_address % 256);
-    bit_Data[1] = (forca_bit);
+    bit_Data[1] = forca_bit;
     bit_Data[2] = bit_H;
     bit_Data[3] = bit_L;
     if (checkBox_coil04.CheckState == CheckState.Checked) bit_Data[4] = 0xFF;       // se box esta ativada, forca bit para 1
@@ -185,9 +185,9 @@ private void programacao_view()
     else checkBox8.CheckState = CheckState.Unchecked;
     // Builds the 16-bit register value high byte first, before ajusta_multiplicador_tipo is
     // called. For bytes 0x12 and 0x34 this gives 0x12 * 256 + 0x34 = 4660.
-    temp_float = (float)programacao_reg[(int)registro_atributo[indice_do_atributo + 2]];
-    temp_float *= (float)256;
-    temp_float += (float)programacao_reg[(int)registro_atributo[indice_do_atributo + 2] + 1];
+    temp_float = programacao_reg[(int)registro_atributo[indice_do_atributo + 2]];
+    temp_float *= 256;
+    temp_float += programacao_reg[(int)registro_atributo[indice_do_atributo + 2] + 1];
     ajusta_multiplicador_tipo();
     maskedTextBox_reg016.Text = tmp_string;
     indice_do_atributo = 90;
@@ -215,9 +215,9 @@ private void programacao_view()
     if ((programacao_reg[(int)registro_atributo[indice_do_atributo + 2]] & (0x80)) == 0x80) checkBox16.CheckState = CheckState.Checked;
     else checkBox16.CheckState = CheckState.Unchecked;
     // Same 16-bit composition as above, for the register at index 100.
-    temp_float = (float)programacao_reg[(int)registro_atributo[indice_do_atributo + 2]];
-    temp_float *= (float)256;
-    temp_float += (float)programacao_reg[(int)registro_atributo[indice_do_atributo + 2] + 1];
+    temp_float = programacao_reg[(int)registro_atributo[indice_do_atributo + 2]];
+    temp_float *= 256;
+    temp_float += programacao_reg[(int)registro_atributo[indice_do_atributo + 2] + 1];
     ajusta_multiplicador_tipo();
     maskedTextBox_reg019.Text = tmp_string;
     indice_do_atributo = 105;
@@ -330,10 +330,10 @@ private void gravar_arquivo_config_void()
         // The field order here must stay in step with the readers in programacao_view and
         // ler_arquivo_config_void.
         indice_do_atributo = 3;
-        w.Write((byte)tipo_versao[indice_do_atributo]);
+        w.Write(tipo_versao[indice_do_atributo]);
         w.Write(tipo_versao[indice_do_atributo + 1]);
         indice_do_atributo = 5;
-        w.Write((byte)tipo_versao[indice_do_atributo]);
+        w.Write(tipo_versao[indice_do_atributo]);
         w.Write(tipo_versao[indice_do_atributo + 1]);
         w.Write((byte)Versao_text[7]);
         w.Write((byte)Versao_text[8]);

@@ -74,7 +74,7 @@ namespace Microsoft.Samples.SerialTest
         private void ajusta_multiplicador_tipo()
         {
             int posicao = (int)registro_atributo[indice_do_atributo + 2];
-            temp_float = (float)(programacao_reg[posicao] * 256 + programacao_reg[posicao + 1]);
+            temp_float = programacao_reg[posicao] * 256 + programacao_reg[posicao + 1];
             temp_float *= registro_atributo[indice_do_atributo];
             tmp_string = temp_float.ToString("F" + (int)registro_atributo[indice_do_atributo + 1]);
         }
