@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using Microsoft.Samples.SerialTest;
 
 namespace Microsoft.Samples.SerialTest
 {
